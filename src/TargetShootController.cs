@@ -330,7 +330,7 @@ public class TargetShootController : MonoBehaviour {
 			WInPanel.SetActive (true);
 
 			WinCount = WinCount + 1;
-			PlayerPrefs.SetInt ("WINCOUNT", WinCount);
+			PlayerPrefs.SetInt ("TWINCOUNT", WinCount);
 			SimpleMatchLogic.iswin = false;
 			Timer.Over = false;
 			OverGame = false;

@@ -77,9 +77,9 @@ public class UI : MonoBehaviour {
 		count = 1;
 		continue_1_bool = false;
 		
-		// Scenes other than 9 and 12 start frozen at timeScale 0 until something in play resumes
-		// them. The second test of 9 repeats the first.
-		if(Application.loadedLevel != 9 && Application.loadedLevel != 9 && Application.loadedLevel != 12) {
+		// Scenes other than 9, 11 and 12 start frozen at timeScale 0 until something in play
+		// resumes them. Scene 11's result panel freezes time itself when it opens.
+		if(Application.loadedLevel != 9 && Application.loadedLevel != 11 && Application.loadedLevel != 12) {
 			Time.timeScale = 0f;
 			
 			// Scene 10 starts from 0-0, because the scoreboard reads the goals straight from
