@@ -122,11 +122,7 @@ namespace UnityEngine {
 			List<MonoBehaviour> found = new List<MonoBehaviour> ();
 			foreach (GameObject o in objects.ToArray ()) {
 				if (o.activeSelf || !activeOnly) {
-					foreach (Component component in o.components.ToArray ()) {
-						if (component is MonoBehaviour) {
-							found.Add ((MonoBehaviour)component);
-						}
-					}
+					found.AddRange (o.components.OfType<MonoBehaviour> ());
 				}
 			}
 			return found;
