@@ -230,6 +230,7 @@ public class UI : MonoBehaviour {
 						
 					}
 					if(GUI.Button(new Rect(Screen.width*0.48f,Screen.height*0.7f,Screen.width*0.28f,Screen.height*0.15f),"",Gameplay.customStyles[13])) {
+						Time.timeScale = 1f;
 						Application.LoadLevel(8);
 					}
 					
@@ -389,6 +390,7 @@ public class UI : MonoBehaviour {
 						Time.timeScale = 0f;
 						
 						if(GUI.Button(new Rect(Screen.width*0.14f,Screen.height*0.7f,Screen.width*0.28f,Screen.height*0.15f),"",Gameplay.customStyles[18])) {
+							Time.timeScale = 1f;
 							Application.LoadLevel(8);
 						}
 						

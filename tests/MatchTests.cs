@@ -69,6 +69,7 @@ public class MatchTests : Play {
 	public void HalfTimeMenuButtonLeaves () {
 		Run ("load:10", "wait:45", "click:600,750");
 		Assert.Equal (8, Engine.asked);
+		Assert.Equal (1, Time.timeScale);
 	}
 
 	[Fact]
@@ -118,6 +119,7 @@ public class MatchTests : Play {
 		Assert.Equal (0, Time.timeScale);
 		More ("click:200,750");
 		Assert.Equal (8, Engine.asked);
+		Assert.Equal (1, Time.timeScale);
 		More ("load:10", "click:30,110", "click:800,750");
 		Assert.Equal (9, Engine.asked);
 	}
