@@ -32,7 +32,7 @@ public class UIREsults : MonoBehaviour {
 		isGameOver = false;
 		modeCheck = PlayerPrefs.GetInt ("MODE");
 		if (modeCheck == 1) {
-		missionObj = Random.Range (0, 10);
+		missionObj = Random.Range (0, 9);
 			Choices = 10;
 			Timer0.SetActive (false);
 			choices.SetActive (true);
@@ -92,7 +92,7 @@ public class UIREsults : MonoBehaviour {
 				missionTarget = 500;
 				MissionText.text = "HIT THE POST";
 		}
-		// Only mode 1's draw of 0 to 9 can reach 7 or 8, because mode 2 draws 0 to 6.
+		// Only mode 1's draw of 0 to 8 can reach 7 or 8, because mode 2 draws 0 to 6.
 		if (missionObj == 7) {
 				missionTarget = 20;
 				MissionText.text = "Score 20 goals";
@@ -114,7 +114,7 @@ public class UIREsults : MonoBehaviour {
 		} 
 		//mission
 		if (mission == 4) {
-			if (missionTarget == SimpleSoundLogic.NbrGoals || Pole.HitPole) {
+			if (missionTarget == SimpleSoundLogic.NbrGoals || (missionTarget == 500 && Pole.HitPole)) {
 				isGameOver = true;
 				Pole.HitPole = false;
 				// Setting -1 stops the mission check firing again on later frames.

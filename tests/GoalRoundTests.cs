@@ -30,6 +30,11 @@ public class GoalRoundTests : Play {
 		Assert.Equal ("Score 5 goals", Text ("MissionText"));
 		More ("wait:3");
 		Assert.False (On ("missionobje"));
+		// Mode 1 draws its mission at random; every draw must name one.
+		for (int i = 0; i < 200; i++) {
+			Run ("MODE=1", "Mission=4", "load:4");
+			Assert.False (string.IsNullOrEmpty (Text ("MissionText")));
+		}
 	}
 
 	[Fact]
@@ -58,10 +63,15 @@ public class GoalRoundTests : Play {
 	}
 
 	[Fact]
-	public void PostHitEndsOnlyAMissionGame () {
+	public void PostHitEndsOnlyAHitThePostMission () {
 		Run ("MODE=1", "Mission=0", "load:4", "shot:post");
 		Assert.False (On ("GameOverP"));
-		Run ("MODE=1", "Mission=4", "load:4", "shot:post");
+		Run ("MODE=3", "Mission=4", "load:4", "shot:post");
+		Assert.False (On ("GameOverP"));
+		for (int i = 0; i < 200 && Text ("MissionText") != "HIT THE POST"; i++) {
+			Run ("MODE=1", "Mission=4", "load:4");
+		}
+		More ("shot:post");
 		Assert.True (On ("GameOverP"));
 	}
 
