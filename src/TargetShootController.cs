@@ -55,7 +55,7 @@ public class TargetShootController : MonoBehaviour {
 	void Awake () {
 		totalcount = PlayerPrefs.GetInt ("WealthCoin");
 		
-		MissionObject = Random.Range (0, 6);
+		MissionObject = Random.Range (0, 7);
 
 		// Start reads this key after Awake has run, so WinCount, and with it the goalkeeper
 		// baseSpeed, begins each round at 0.
@@ -259,7 +259,7 @@ public class TargetShootController : MonoBehaviour {
 
 		// Lives are tracked only in modes 1 and 3.
 		if (modecheck == 1 || modecheck == 3) {
-			if (Chances <= 0) {
+			if (Chances <= 0 && !WInPanel.activeSelf) {
 				OverGame = true;
 			}
 
@@ -310,8 +310,8 @@ public class TargetShootController : MonoBehaviour {
 			DemoShoot.PauseP = false;
 		}
 		// The round pays 10 coins per target hit, so 4 hits add 40 to "WealthCoin". Timer.Over,
-		// OverGame and Coins_Earned are reset, so this block runs once per round, and it always
-		// shows the win panel.
+		// OverGame and Coins_Earned are reset, and lost lives end only a round whose win panel is
+		// still off, so this block runs once per round, and it always shows the win panel.
 		if (Timer.Over || OverGame) {
 			Coins = TargetPractice.Coins_Earned * 10;
 

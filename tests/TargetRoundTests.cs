@@ -45,7 +45,7 @@ public class TargetRoundTests : Play {
 	public void MissionShowsItsHitTargetForThreeSeconds () {
 		Run ("MODE=1", "Mission=4", "load:6");
 		int target = Round.Missiontar;
-		Assert.InRange (target, 3, 8);
+		Assert.InRange (target, 3, 9);
 		Assert.Equal (target == 3 ? "Hit Three Targets" : " Hit " + target + " Targets", Text ("MissionText"));
 		More ("wait:2.5");
 		Assert.True (On ("MissionTextObj"));
