@@ -598,9 +598,8 @@ public class UI : MonoBehaviour {
 					if(PlayerPrefs.GetString("final") == "true") {
 						GUI.DrawTexture(new Rect(Screen.width*0f,Screen.height*0f,Screen.width*1f,Screen.height*1f),BG);
 				
-						// The final's opponent comes from "third1", and its crest index from
-						// "third_oop".
-						PlayerPrefs.SetString("OOP_team",PlayerPrefs.GetString("third1"));
+						// The final's opponent, "third1", is stored when continue is pressed, so
+						// the semifinal's is not overwritten; its crest index is "third_oop".
 					
 						if(GUI.Button(new Rect(Screen.width*0.205f,Screen.height*0.39f,Screen.width*0.6f,Screen.height*0.15f),"",Gameplay.customStyles[26])) {
 					}
@@ -618,6 +617,7 @@ public class UI : MonoBehaviour {
 					
 						if(GUI.Button(new Rect(Screen.width*0.71f,Screen.height*0.7f,Screen.width*0.28f,Screen.height*0.15f),"",Gameplay.customStyles[21])) {
 							GetComponent<AudioSource>().PlayOneShot(click);
+							PlayerPrefs.SetString("OOP_team",PlayerPrefs.GetString("third1"));
 							Application.LoadLevel(9);
 							// Setting "final_match" makes the next decided result load scene 12
 							// instead of returning to 11.

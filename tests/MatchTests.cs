@@ -127,7 +127,7 @@ public class MatchTests : Play {
 	[Fact]
 	public void M6_CupWinShowsThePanelAfterTheDelayThenTheSemifinal () {
 		Run ("career_mode_select=true", "player_win=true", "semifinal_match=true", "final=false", "second_team3=Munich Knights",
-			"second_team1_int=1", "second_team2_int=2", "second_team_int=3", "load:11", "wait:1");
+			"third1=Barca Demons", "second_team1_int=1", "second_team2_int=2", "second_team_int=3", "load:11", "wait:1");
 		Assert.Contains ("label \"90\" customStyles[0]", Drawn);
 		Assert.DoesNotContain ("texture BG", Drawn);
 		Assert.Equal (1, Time.timeScale);
@@ -141,13 +141,13 @@ public class MatchTests : Play {
 		Assert.Equal (9, Engine.asked);
 		Assert.Equal ("false", PlayerPrefs.GetString ("semifinal_match"));
 		Assert.Equal ("true", PlayerPrefs.GetString ("final"));
+		Assert.Equal ("Munich Knights", PlayerPrefs.GetString ("OOP_team"));
 	}
 
 	[Fact]
 	public void CupFinalBracketNamesTheFinalOpponent () {
-		Run ("career_mode_select=true", "player_win=true", "final=true", "third1=Barca Demons", "load:11", "wait:3", "click:800,750");
+		Run ("career_mode_select=true", "player_win=true", "final=true", "third1=Barca Demons", "load:11", "wait:3", "click:800,750", "click:800,750");
 		Assert.Equal ("Barca Demons", PlayerPrefs.GetString ("OOP_team"));
-		More ("click:800,750");
 		Assert.Equal ("true", PlayerPrefs.GetString ("final_match"));
 		Assert.Equal (9, Engine.asked);
 	}
