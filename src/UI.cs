@@ -185,8 +185,8 @@ public class UI : MonoBehaviour {
 				// The clock and score labels get oversized rects (10x the screen) so the text is
 				// never clipped.
 				GUI.Label(new Rect(Screen.width*0.483f,Screen.height*0.0585f,Screen.width*10,Screen.height*10),((int)(timeee.calc_time)).ToString("00"), Gameplay.customStyles[0]);
-				GUI.Label(new Rect(Screen.width*0.38f,Screen.height*0.0585f,Screen.width*10,Screen.height*10),((int)(PlayerPrefs.GetInt("ply_goals"))).ToString("0"),Gameplay.customStyles[11]);
-				GUI.Label(new Rect(Screen.width*0.605f,Screen.height*0.0585f,Screen.width*10,Screen.height*10),((int)(PlayerPrefs.GetInt("oop_goals"))).ToString("0"),Gameplay.customStyles[11]);
+				GUI.Label(new Rect(Screen.width*0.38f,Screen.height*0.0585f,Screen.width*10,Screen.height*10),PlayerPrefs.GetInt("ply_goals").ToString("0"),Gameplay.customStyles[11]);
+				GUI.Label(new Rect(Screen.width*0.605f,Screen.height*0.0585f,Screen.width*10,Screen.height*10),PlayerPrefs.GetInt("oop_goals").ToString("0"),Gameplay.customStyles[11]);
 				
 				// The half-time panel takes priority over full time and pause in the same frame.
 				if(timeee.half_time_bool1) {
@@ -209,8 +209,8 @@ public class UI : MonoBehaviour {
 					}	
 						
 					GUI.Label(new Rect(Screen.width*0.483f,Screen.height*0.2585f,Screen.width*10,Screen.height*10),((int)(timeee.calc_time)).ToString("00"), Gameplay.customStyles[0]);
-					GUI.Label(new Rect(Screen.width*0.38f,Screen.height*0.2585f,Screen.width*10,Screen.height*10),((int)(PlayerPrefs.GetInt("ply_goals"))).ToString("0"),Gameplay.customStyles[11]);
-					GUI.Label(new Rect(Screen.width*0.605f,Screen.height*0.2585f,Screen.width*10,Screen.height*10),((int)(PlayerPrefs.GetInt("oop_goals"))).ToString("0"),Gameplay.customStyles[11]);
+					GUI.Label(new Rect(Screen.width*0.38f,Screen.height*0.2585f,Screen.width*10,Screen.height*10),PlayerPrefs.GetInt("ply_goals").ToString("0"),Gameplay.customStyles[11]);
+					GUI.Label(new Rect(Screen.width*0.605f,Screen.height*0.2585f,Screen.width*10,Screen.height*10),PlayerPrefs.GetInt("oop_goals").ToString("0"),Gameplay.customStyles[11]);
 					
 					// This runs on every OnGUI call while half-time shows, so nothing else can
 					// resume the clock until the continue button clears half_time_bool1.
@@ -270,8 +270,8 @@ public class UI : MonoBehaviour {
 						
 						
 						GUI.Label(new Rect(Screen.width*0.483f,Screen.height*0.2585f,Screen.width*10,Screen.height*10),((int)(timeee.calc_time)).ToString("00"), Gameplay.customStyles[0]);
-						GUI.Label(new Rect(Screen.width*0.38f,Screen.height*0.2585f,Screen.width*10,Screen.height*10),((int)(PlayerPrefs.GetInt("ply_goals"))).ToString("0"),Gameplay.customStyles[11]);
-						GUI.Label(new Rect(Screen.width*0.605f,Screen.height*0.2585f,Screen.width*10,Screen.height*10),((int)(PlayerPrefs.GetInt("oop_goals"))).ToString("0"),Gameplay.customStyles[11]);
+						GUI.Label(new Rect(Screen.width*0.38f,Screen.height*0.2585f,Screen.width*10,Screen.height*10),PlayerPrefs.GetInt("ply_goals").ToString("0"),Gameplay.customStyles[11]);
+						GUI.Label(new Rect(Screen.width*0.605f,Screen.height*0.2585f,Screen.width*10,Screen.height*10),PlayerPrefs.GetInt("oop_goals").ToString("0"),Gameplay.customStyles[11]);
 						
 						// Career mode offers only a replay of scene 9 after a draw.
 						if(PlayerPrefs.GetString("career_mode_select") == "true") {
@@ -382,8 +382,8 @@ public class UI : MonoBehaviour {
 						}	
 						
 						GUI.Label(new Rect(Screen.width*0.483f,Screen.height*0.2585f,Screen.width*10,Screen.height*10),((int)(timeee.calc_time)).ToString("00"), Gameplay.customStyles[0]);
-						GUI.Label(new Rect(Screen.width*0.38f,Screen.height*0.2585f,Screen.width*10,Screen.height*10),((int)(PlayerPrefs.GetInt("ply_goals"))).ToString("0"),Gameplay.customStyles[11]);
-						GUI.Label(new Rect(Screen.width*0.605f,Screen.height*0.2585f,Screen.width*10,Screen.height*10),((int)(PlayerPrefs.GetInt("oop_goals"))).ToString("0"),Gameplay.customStyles[11]);
+						GUI.Label(new Rect(Screen.width*0.38f,Screen.height*0.2585f,Screen.width*10,Screen.height*10),PlayerPrefs.GetInt("ply_goals").ToString("0"),Gameplay.customStyles[11]);
+						GUI.Label(new Rect(Screen.width*0.605f,Screen.height*0.2585f,Screen.width*10,Screen.height*10),PlayerPrefs.GetInt("oop_goals").ToString("0"),Gameplay.customStyles[11]);
 						
 						// Re-freezing every frame keeps time stopped even if another script
 						// changes timeScale while paused.
@@ -433,8 +433,8 @@ public class UI : MonoBehaviour {
 		
 				// Full time always shows as "90" here. This scene reads no clock.
 				GUI.Label(new Rect(Screen.width*0.483f,Screen.height*0.0585f,Screen.width*10,Screen.height*10),"90", Gameplay.customStyles[0]);
-				GUI.Label(new Rect(Screen.width*0.38f,Screen.height*0.0585f,Screen.width*10,Screen.height*10),((int)(PlayerPrefs.GetInt("ply_goals"))).ToString("0"),Gameplay.customStyles[11]);
-				GUI.Label(new Rect(Screen.width*0.605f,Screen.height*0.0585f,Screen.width*10,Screen.height*10),((int)(PlayerPrefs.GetInt("oop_goals"))).ToString("0"),Gameplay.customStyles[11]);
+				GUI.Label(new Rect(Screen.width*0.38f,Screen.height*0.0585f,Screen.width*10,Screen.height*10),PlayerPrefs.GetInt("ply_goals").ToString("0"),Gameplay.customStyles[11]);
+				GUI.Label(new Rect(Screen.width*0.605f,Screen.height*0.0585f,Screen.width*10,Screen.height*10),PlayerPrefs.GetInt("oop_goals").ToString("0"),Gameplay.customStyles[11]);
 				
 				// The result panel appears only once friendly_win_camera1 raises show_dailog.
 				// Until then only the scoreboard shows.
@@ -458,8 +458,8 @@ public class UI : MonoBehaviour {
 				
 					}	
 					GUI.Label(new Rect(Screen.width*0.483f,Screen.height*0.2585f,Screen.width*10,Screen.height*10),"90", Gameplay.customStyles[0]);
-					GUI.Label(new Rect(Screen.width*0.38f,Screen.height*0.2585f,Screen.width*10,Screen.height*10),((int)(PlayerPrefs.GetInt("ply_goals"))).ToString("0"),Gameplay.customStyles[11]);
-					GUI.Label(new Rect(Screen.width*0.605f,Screen.height*0.2585f,Screen.width*10,Screen.height*10),((int)(PlayerPrefs.GetInt("oop_goals"))).ToString("0"),Gameplay.customStyles[11]);
+					GUI.Label(new Rect(Screen.width*0.38f,Screen.height*0.2585f,Screen.width*10,Screen.height*10),PlayerPrefs.GetInt("ply_goals").ToString("0"),Gameplay.customStyles[11]);
+					GUI.Label(new Rect(Screen.width*0.605f,Screen.height*0.2585f,Screen.width*10,Screen.height*10),PlayerPrefs.GetInt("oop_goals").ToString("0"),Gameplay.customStyles[11]);
 				
 					if(PlayerPrefs.GetString("career_mode_select") == "true") {
 						
