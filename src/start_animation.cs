@@ -125,8 +125,8 @@ public class start_animation : MonoBehaviour
 			if (col_ply0 == false) {
 				gameObject.transform.LookAt (ply_0);
 				GetComponent<Animation>().Play ("corriendo");
-				float step2 = obj_Speed * Time.deltaTime;
-				transform.position = Vector3.MoveTowards (transform.position, ply_0.position, step2);
+				float step = obj_Speed * Time.deltaTime;
+				transform.position = Vector3.MoveTowards (transform.position, ply_0.position, step);
 			} else {
 				GetComponent<Animation>().Play ("entrada");
 			}
@@ -135,8 +135,8 @@ public class start_animation : MonoBehaviour
 			if (col_ply1 == false) {
 				gameObject.transform.LookAt (ply_1);
 				GetComponent<Animation>().Play ("corriendo");
-				float step3 = obj_Speed * Time.deltaTime;
-				transform.position = Vector3.MoveTowards (transform.position, ply_1.position, step3);
+				float step = obj_Speed * Time.deltaTime;
+				transform.position = Vector3.MoveTowards (transform.position, ply_1.position, step);
 			} else {
 				GetComponent<Animation>().Play ("entrada");
 			}
@@ -145,8 +145,8 @@ public class start_animation : MonoBehaviour
 			if (col_ply2 == false) {
 				gameObject.transform.LookAt (ply_2);
 				GetComponent<Animation>().Play ("corriendo");
-				float step4 = obj_Speed * Time.deltaTime;
-				transform.position = Vector3.MoveTowards (transform.position, ply_2.position, step4);
+				float step = obj_Speed * Time.deltaTime;
+				transform.position = Vector3.MoveTowards (transform.position, ply_2.position, step);
 			} else {
 				GetComponent<Animation>().Play ("entrada");
 			}
@@ -155,8 +155,8 @@ public class start_animation : MonoBehaviour
 			if (col_ply3 == false) {
 				gameObject.transform.LookAt (ply_3);
 				GetComponent<Animation>().Play ("corriendo");
-				float step7 = obj_Speed * Time.deltaTime;
-				transform.position = Vector3.MoveTowards (transform.position, ply_3.position, step7);
+				float step = obj_Speed * Time.deltaTime;
+				transform.position = Vector3.MoveTowards (transform.position, ply_3.position, step);
 			} else {
 				GetComponent<Animation>().Play ("entrada");
 			}
@@ -165,8 +165,8 @@ public class start_animation : MonoBehaviour
 			if (col_ply4== false) {
 				gameObject.transform.LookAt (ply_4);
 				GetComponent<Animation>().Play ("corriendo");
-				float step8 = obj_Speed * Time.deltaTime;
-				transform.position = Vector3.MoveTowards (transform.position, ply_4.position, step8);
+				float step = obj_Speed * Time.deltaTime;
+				transform.position = Vector3.MoveTowards (transform.position, ply_4.position, step);
 			} else {
 				GetComponent<Animation>().Play ("entrada");
 			}
@@ -175,8 +175,8 @@ public class start_animation : MonoBehaviour
 			if (col_ply5 == false) {
 				gameObject.transform.LookAt (ply_5);
 				GetComponent<Animation>().Play ("corriendo");
-				float step9 = obj_Speed * Time.deltaTime;
-				transform.position = Vector3.MoveTowards (transform.position, ply_5.position, step9);
+				float step = obj_Speed * Time.deltaTime;
+				transform.position = Vector3.MoveTowards (transform.position, ply_5.position, step);
 			} else {
 				GetComponent<Animation>().Play ("entrada");
 			}
@@ -185,8 +185,8 @@ public class start_animation : MonoBehaviour
 			if (col_ply6 == false) {
 				gameObject.transform.LookAt (ply_6);
 				GetComponent<Animation>().Play ("corriendo");
-				float step10 = obj_Speed * Time.deltaTime;
-				transform.position = Vector3.MoveTowards (transform.position, ply_6.position, step10);
+				float step = obj_Speed * Time.deltaTime;
+				transform.position = Vector3.MoveTowards (transform.position, ply_6.position, step);
 			} else {
 				GetComponent<Animation>().Play ("entrada");
 			}
@@ -195,8 +195,8 @@ public class start_animation : MonoBehaviour
 			if (col_ply7 == false) {
 				gameObject.transform.LookAt (ply_7);
 				GetComponent<Animation>().Play ("corriendo");
-				float step11 = obj_Speed * Time.deltaTime;
-				transform.position = Vector3.MoveTowards (transform.position, ply_7.position, step11);
+				float step = obj_Speed * Time.deltaTime;
+				transform.position = Vector3.MoveTowards (transform.position, ply_7.position, step);
 			} else {
 				GetComponent<Animation>().Play ("entrada");
 			}
@@ -205,8 +205,8 @@ public class start_animation : MonoBehaviour
 			if (col_ply8== false) {
 				gameObject.transform.LookAt (ply_8);
 				GetComponent<Animation>().Play ("corriendo");
-				float step12 = obj_Speed * Time.deltaTime;
-				transform.position = Vector3.MoveTowards (transform.position, ply_8.position, step12);	
+				float step = obj_Speed * Time.deltaTime;
+				transform.position = Vector3.MoveTowards (transform.position, ply_8.position, step);	
 			} else {
 				GetComponent<Animation>().Play ("entrada");
 			}
@@ -215,8 +215,8 @@ public class start_animation : MonoBehaviour
 			if (col_ply9 == false) {
 				gameObject.transform.LookAt (ply_9);
 				GetComponent<Animation>().Play ("corriendo");
-				float step5 = obj_Speed * Time.deltaTime;
-				transform.position = Vector3.MoveTowards (transform.position, ply_9.position, step5);
+				float step = obj_Speed * Time.deltaTime;
+				transform.position = Vector3.MoveTowards (transform.position, ply_9.position, step);
 			} else {
 				GetComponent<Animation>().Play ("entrada");
 			}
@@ -226,8 +226,8 @@ public class start_animation : MonoBehaviour
 			if (col_OOp_goal_keeper == false) {
 				gameObject.transform.LookAt (OOp_goal);
 				GetComponent<Animation>().Play ("corriendo");
-				float step6 = obj_Speed * Time.deltaTime;
-				transform.position = Vector3.MoveTowards(transform.position, OOp_goal.position, step6);
+				float step = obj_Speed * Time.deltaTime;
+				transform.position = Vector3.MoveTowards(transform.position, OOp_goal.position, step);
 			}
 			else{
 				GetComponent<Animation>().Play ("reposo");
@@ -238,8 +238,8 @@ public class start_animation : MonoBehaviour
 			if (col_OOp0 == false) {
 				gameObject.transform.LookAt (OOp_0);
 				GetComponent<Animation>().Play ("corriendo");
-				float step7 = obj_Speed * Time.deltaTime;
-				transform.position = Vector3.MoveTowards (transform.position, OOp_0.position, step7);
+				float step = obj_Speed * Time.deltaTime;
+				transform.position = Vector3.MoveTowards (transform.position, OOp_0.position, step);
 			} else {
 				GetComponent<Animation>().Play ("reposo");
 			}
@@ -248,8 +248,8 @@ public class start_animation : MonoBehaviour
 			if (col_OOP1 == false) {
 				gameObject.transform.LookAt (OOp_1);
 				GetComponent<Animation>().Play ("corriendo");
-				float step8 = obj_Speed * Time.deltaTime;
-				transform.position = Vector3.MoveTowards (transform.position, OOp_1.position, step8);
+				float step = obj_Speed * Time.deltaTime;
+				transform.position = Vector3.MoveTowards (transform.position, OOp_1.position, step);
 			} else {
 				GetComponent<Animation>().Play ("reposo");
 			}
@@ -258,8 +258,8 @@ public class start_animation : MonoBehaviour
 			if (col_OOP2 == false) {
 				gameObject.transform.LookAt (OOp_2);
 				GetComponent<Animation>().Play ("corriendo");
-				float step9 = obj_Speed * Time.deltaTime;
-				transform.position = Vector3.MoveTowards (transform.position, OOp_2.position, step9);
+				float step = obj_Speed * Time.deltaTime;
+				transform.position = Vector3.MoveTowards (transform.position, OOp_2.position, step);
 			} else {
 				GetComponent<Animation>().Play ("reposo");
 			}
@@ -268,8 +268,8 @@ public class start_animation : MonoBehaviour
 			if (col_OOP3 == false) {
 				gameObject.transform.LookAt (OOp_3);
 				GetComponent<Animation>().Play ("corriendo");
-				float step10 = obj_Speed * Time.deltaTime;
-				transform.position = Vector3.MoveTowards (transform.position, OOp_3.position, step10);
+				float step = obj_Speed * Time.deltaTime;
+				transform.position = Vector3.MoveTowards (transform.position, OOp_3.position, step);
 			} else {
 				GetComponent<Animation>().Play ("reposo");
 			}
@@ -278,8 +278,8 @@ public class start_animation : MonoBehaviour
 			if (col_OOP4== false) {
 				gameObject.transform.LookAt (OOp_4);
 				GetComponent<Animation>().Play ("corriendo");
-				float step11 = obj_Speed * Time.deltaTime;
-				transform.position = Vector3.MoveTowards (transform.position, OOp_4.position, step11);
+				float step = obj_Speed * Time.deltaTime;
+				transform.position = Vector3.MoveTowards (transform.position, OOp_4.position, step);
 			} else {
 				GetComponent<Animation>().Play ("reposo");
 			}
@@ -288,8 +288,8 @@ public class start_animation : MonoBehaviour
 			if (col_OOP5 == false) {
 				gameObject.transform.LookAt (OOp_5);
 				GetComponent<Animation>().Play ("corriendo");
-				float step12 = obj_Speed * Time.deltaTime;
-				transform.position = Vector3.MoveTowards (transform.position, OOp_5.position, step12);
+				float step = obj_Speed * Time.deltaTime;
+				transform.position = Vector3.MoveTowards (transform.position, OOp_5.position, step);
 			} else {
 				GetComponent<Animation>().Play ("reposo");
 			}
@@ -298,8 +298,8 @@ public class start_animation : MonoBehaviour
 			if (col_OOP6 == false) {
 				gameObject.transform.LookAt (OOp_6);
 				GetComponent<Animation>().Play ("corriendo");
-				float step13 = obj_Speed * Time.deltaTime;
-				transform.position = Vector3.MoveTowards (transform.position, OOp_6.position, step13);
+				float step = obj_Speed * Time.deltaTime;
+				transform.position = Vector3.MoveTowards (transform.position, OOp_6.position, step);
 			} else {
 				GetComponent<Animation>().Play ("reposo");
 			}
@@ -308,8 +308,8 @@ public class start_animation : MonoBehaviour
 			if (col_OOP7 == false) {
 				gameObject.transform.LookAt (OOp_7);
 				GetComponent<Animation>().Play ("corriendo");
-				float step14 = obj_Speed * Time.deltaTime;
-				transform.position = Vector3.MoveTowards (transform.position, OOp_7.position, step14);
+				float step = obj_Speed * Time.deltaTime;
+				transform.position = Vector3.MoveTowards (transform.position, OOp_7.position, step);
 			} else {
 				GetComponent<Animation>().Play ("reposo");
 			}
@@ -318,8 +318,8 @@ public class start_animation : MonoBehaviour
 			if (col_OOP8== false) {
 				gameObject.transform.LookAt (OOp_8);
 				GetComponent<Animation>().Play ("corriendo");
-				float step15 = obj_Speed * Time.deltaTime;
-				transform.position = Vector3.MoveTowards (transform.position, OOp_8.position, step15);	
+				float step = obj_Speed * Time.deltaTime;
+				transform.position = Vector3.MoveTowards (transform.position, OOp_8.position, step);	
 			} else {
 				GetComponent<Animation>().Play ("reposo");
 			}
@@ -328,8 +328,8 @@ public class start_animation : MonoBehaviour
 			if (col_OOP9 == false) {
 				gameObject.transform.LookAt (OOp_9);
 				GetComponent<Animation>().Play ("corriendo");
-				float step16 = obj_Speed * Time.deltaTime;
-				transform.position = Vector3.MoveTowards(transform.position, OOp_9.position, step16);
+				float step = obj_Speed * Time.deltaTime;
+				transform.position = Vector3.MoveTowards(transform.position, OOp_9.position, step);
 			}else {
 				GetComponent<Animation>().Play ("reposo");
 			}
