@@ -36,7 +36,7 @@ public class start_animation : MonoBehaviour
 	private bool col_ply9;
 
 	private bool col_OOp_goal_keeper;
-	private bool col_OOp0;
+	private bool col_OOP0;
 	private bool col_OOP1;
 	private bool col_OOP2;
 	private bool col_OOP3;
@@ -79,7 +79,7 @@ public class start_animation : MonoBehaviour
 		col_ply9 = false;
 
 		col_OOp_goal_keeper = false;
-		col_OOp0 = false;
+		col_OOP0 = false;
 		col_OOP1 = false;
 		col_OOP2 = false;
 		col_OOP3 = false;
@@ -235,7 +235,7 @@ public class start_animation : MonoBehaviour
 		}
 
 		if (gameObject.name == "OponentPlayer_0") {
-			if (col_OOp0 == false) {
+			if (col_OOP0 == false) {
 				gameObject.transform.LookAt (OOp_0);
 				GetComponent<Animation>().Play ("corriendo");
 				float step = obj_Speed * Time.deltaTime;
@@ -404,7 +404,7 @@ public class start_animation : MonoBehaviour
 		// "OponentPlayer_".
 		if (gameObject.name == "OponentPlayer_0"  && other.gameObject.name == "oop0") {
 			gameObject.transform.Rotate (gameObject.transform.rotation.x, gameObject.transform.rotation.y - 90, gameObject.transform.rotation.z);
-			col_OOp0 = true;
+			col_OOP0 = true;
 		}
 		if (gameObject.name == "OponentPlayer_1"  && other.gameObject.name == "oop1") {
 			gameObject.transform.Rotate (gameObject.transform.rotation.x, gameObject.transform.rotation.y - 90, gameObject.transform.rotation.z);
