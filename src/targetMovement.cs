@@ -26,8 +26,8 @@ public class targetMovement : MonoBehaviour {
 	/// Values 0 to 7 select t1 to t8. Any other value leaves the bools unchanged but still clears
 	/// confirmationhit.
 	/// </summary>
-	public void SetAnimators(int name){
-		if (name == 0) {
+	public void SetAnimators(int index){
+		if (index == 0) {
 			anim.SetBool ("t1", true);
 			anim.SetBool ("t2", false);
 			anim.SetBool ("t3", false);
@@ -37,7 +37,7 @@ public class targetMovement : MonoBehaviour {
 			anim.SetBool ("t7", false);
 			anim.SetBool ("t8", false);
 		}
-		if (name == 1) {
+		if (index == 1) {
 			anim.SetBool ("t1", false);
 			anim.SetBool ("t2", true);
 			anim.SetBool ("t3", false);
@@ -48,7 +48,7 @@ public class targetMovement : MonoBehaviour {
 			anim.SetBool ("t8", false);
 		}
 
-		if (name == 2) {
+		if (index == 2) {
 			anim.SetBool ("t1", false);
 			anim.SetBool ("t2", false);
 			anim.SetBool ("t3", true);
@@ -59,7 +59,7 @@ public class targetMovement : MonoBehaviour {
 			anim.SetBool ("t8", false);
 		}
 
-		if (name == 3) {
+		if (index == 3) {
 			anim.SetBool ("t1", false);
 			anim.SetBool ("t2", false);
 			anim.SetBool ("t3", false);
@@ -70,7 +70,7 @@ public class targetMovement : MonoBehaviour {
 			anim.SetBool ("t8", false);
 		}
 
-		if (name == 4) {
+		if (index == 4) {
 			anim.SetBool ("t1", false);
 			anim.SetBool ("t2", false);
 			anim.SetBool ("t3", false);
@@ -80,7 +80,7 @@ public class targetMovement : MonoBehaviour {
 			anim.SetBool ("t7", false);
 			anim.SetBool ("t8", false);
 		}
-		if (name == 5) {
+		if (index == 5) {
 			anim.SetBool ("t1", false);
 			anim.SetBool ("t2", false);
 			anim.SetBool ("t3", false);
@@ -90,7 +90,7 @@ public class targetMovement : MonoBehaviour {
 			anim.SetBool ("t7", false);
 			anim.SetBool ("t8", false);
 		}
-		if (name == 6) {
+		if (index == 6) {
 			anim.SetBool ("t1", false);
 			anim.SetBool ("t2", false);
 			anim.SetBool ("t3", false);
@@ -100,7 +100,7 @@ public class targetMovement : MonoBehaviour {
 			anim.SetBool ("t7", true);
 			anim.SetBool ("t8", false);
 		}
-		if (name == 7) {
+		if (index == 7) {
 			anim.SetBool ("t1", false);
 			anim.SetBool ("t2", false);
 			anim.SetBool ("t3", false);
