@@ -94,8 +94,9 @@ namespace UnityEngine {
 		static void Triggers () {
 			List<Collider> colliders = new List<Collider> ();
 			foreach (GameObject o in objects) {
-				if (o.activeSelf && o.GetComponent<Collider> () != null) {
-					colliders.Add (o.GetComponent<Collider> ());
+				Collider collider = o.GetComponent<Collider> ();
+				if (o.activeSelf && collider != null) {
+					colliders.Add (collider);
 				}
 			}
 			HashSet<(Collider, Collider)> now = new HashSet<(Collider, Collider)> ();
